@@ -41,7 +41,7 @@ public class Spawner : UnityEngine.MonoBehaviour {
 
     public void StopInstantiating()
     {
-        this.CancelInvoke("CreateRandom");
+        this.StopAllCoroutines();
     }
     public void CreateRandom()
     {

@@ -6,9 +6,10 @@ public class buttonActions : UnityEngine.MonoBehaviour {
     {
         // True means the next togglePause call pauses.
         this.pauseState = true;
-        // PlayerPrefs outlives scene loads, so this clears a pause left set before a restart;
-        // spawners read it.
+        // PlayerPrefs and the time scale outlive scene loads, so this clears a pause left set before
+        // a restart: GamePause, which spawners read, and the frozen time scale.
         UnityEngine.PlayerPrefs.SetInt("GamePause", 0);
+        UnityEngine.Time.timeScale = 1F;
     }
     public void restartGame()
     {

@@ -44,7 +44,7 @@ public class colorSpawner : UnityEngine.MonoBehaviour {
 
     public void StopInstantiating()
     {
-        this.CancelInvoke("CreateRandom");
+        this.StopAllCoroutines();
     }
     public void CreateRandom()
     {

@@ -200,7 +200,7 @@ public static class SceneManager {
         Time.smoothDeltaTime = seconds * Time.timeScale;
         foreach (GameObject live in objects.ToArray())
         {
-            foreach (Component component in live.components.ToArray())
+            foreach (Component component in live.components)
             {
                 (component as MonoBehaviour)?.Frame();
             }

@@ -27,8 +27,7 @@ public class buttonActions : UnityEngine.MonoBehaviour {
     }
     public void togglePause()
     {
-        bool shouldPause = true;
-        if ((this.pauseState == shouldPause))
+        if (this.pauseState)
         {
             this.pauseState = false;
             UnityEngine.PlayerPrefs.SetInt("GamePause", 1);

@@ -54,16 +54,16 @@ public class colorSpawner : UnityEngine.MonoBehaviour {
         {
             float xFromArray;
             float randY;
-            float which_X_FromArray = UnityEngine.Random.Range(0, this.spawnPoints.length);
-            xFromArray = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.spawnPoints[((int)(which_X_FromArray))]);
+            int which_X_FromArray = UnityEngine.Random.Range(0, this.spawnPoints.length);
+            xFromArray = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.spawnPoints[which_X_FromArray]);
             randY = UnityEngine.Random.Range(this.minY, this.maxY);
             // Int Range excludes 5, so picks are 1 to 4, matching gObj1 to gObj4.
-            this.whichCoinInt = ((int)(UnityEngine.Random.Range(1, 5)));
+            this.whichCoinInt = UnityEngine.Random.Range(1, 5);
             // One reroll only: repeats drop from 1 in 4 to 1 in 16, not to zero.
             // whichCoinIntBefore starts at 0, so the first pick never rerolls.
             if ((this.whichCoinInt == this.whichCoinIntBefore))
             {
-                this.whichCoinInt = ((int)(UnityEngine.Random.Range(1, 5)));
+                this.whichCoinInt = UnityEngine.Random.Range(1, 5);
                 UnityEngine.Debug.Log("Same coin");
             }
             // Stores the final pick, rerolled or not, for the next comparison.
@@ -71,19 +71,19 @@ public class colorSpawner : UnityEngine.MonoBehaviour {
             int whichCoin = this.whichCoinInt;
             if ((whichCoin == 1))
             {
-                UnityEngine.GameObject coin1 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.gObj1, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity)));
+                UnityEngine.Object.Instantiate(this.gObj1, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity);
             }
             else if ((whichCoin == 2))
             {
-                UnityEngine.GameObject coin2 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.gObj2, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity)));
+                UnityEngine.Object.Instantiate(this.gObj2, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity);
             }
             else if ((whichCoin == 3))
             {
-                UnityEngine.GameObject coin3 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.gObj3, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity)));
+                UnityEngine.Object.Instantiate(this.gObj3, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity);
             }
             else if ((whichCoin == 4))
             {
-                UnityEngine.GameObject coin4 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.gObj4, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity)));
+                UnityEngine.Object.Instantiate(this.gObj4, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity);
             }
         }
     }

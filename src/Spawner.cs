@@ -52,7 +52,7 @@ public class Spawner : UnityEngine.MonoBehaviour {
             float randY;
             // Int Range excludes the top, so the index stays within spawnPoints.
             int which_X_FromArray = UnityEngine.Random.Range(0, this.spawnPoints.length);
-            xFromArray = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.spawnPoints[which_X_FromArray]);
+            xFromArray = (float)this.spawnPoints[which_X_FromArray];
             randY = UnityEngine.Random.Range(this.minY, this.maxY);
             UnityEngine.Object.Instantiate(this.gObj, new UnityEngine.Vector3(xFromArray, randY, 0F), UnityEngine.Quaternion.identity);
         }

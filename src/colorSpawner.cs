@@ -55,7 +55,7 @@ public class colorSpawner : UnityEngine.MonoBehaviour {
             float xFromArray;
             float randY;
             int which_X_FromArray = UnityEngine.Random.Range(0, this.spawnPoints.length);
-            xFromArray = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(this.spawnPoints[which_X_FromArray]);
+            xFromArray = (float)this.spawnPoints[which_X_FromArray];
             randY = UnityEngine.Random.Range(this.minY, this.maxY);
             // Int Range excludes 5, so picks are 1 to 4, matching gObj1 to gObj4.
             this.whichCoinInt = UnityEngine.Random.Range(1, 5);

@@ -20,13 +20,11 @@ public class Spawner : UnityEngine.MonoBehaviour {
         this.xFromArrayBefore = 99F;
     }
     public System.Collections.IEnumerator Start(){
-	    {
-      // Fills x positions from minX up to, not including, maxX; minX -2, maxX 2, stepX 1 gives -2,
-      // -1, 0, 1. stepX must be positive.
-      for (float i = this.minX; (i < this.maxX); i += this.stepX)
-      {
-        this.spawnPoints.Push(i);
-      }
+    // Fills x positions from minX up to, not including, maxX; minX -2, maxX 2, stepX 1 gives -2,
+    // -1, 0, 1. stepX must be positive.
+    for (float i = this.minX; (i < this.maxX); i += this.stepX)
+    {
+      this.spawnPoints.Push(i);
     }
     yield return new UnityEngine.WaitForSeconds(this.startDelay);
     for (;;)

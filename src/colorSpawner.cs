@@ -26,12 +26,10 @@ public class colorSpawner : UnityEngine.MonoBehaviour {
         this.xFromArrayBefore = 99F;
     }
     public System.Collections.IEnumerator Start(){
-	    {
-      // Same point grid as Spawner: minX up to, not including, maxX, in positive stepX steps.
-      for (float i = this.minX; (i < this.maxX); i += this.stepX)
-      {
-        this.spawnPoints.Push(i);
-      }
+    // Same point grid as Spawner: minX up to, not including, maxX, in positive stepX steps.
+    for (float i = this.minX; (i < this.maxX); i += this.stepX)
+    {
+      this.spawnPoints.Push(i);
     }
     yield return new UnityEngine.WaitForSeconds(this.startDelay);
     for (;;)
